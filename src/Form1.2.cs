@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.IO.Ports;
-using cmd_date;
+using static WindowsFormsApp1.cmd_date;
 using System.Threading;
 using System.Windows.Forms;
 

@@ -77,7 +77,7 @@ namespace WindowsFormsApp1
         /// including, the check byte. For example, L = 4 gives 6 bytes, with the XOR over offsets
         /// 2..4 compared to offset 5.
         /// </summary>
-        private void Readbuffer_Tab1(byte[] readdate)
+        private void Readbuffer(byte[] readdate)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace WindowsFormsApp1
                             {
                                 byte[] sendyBuffer = readdate.Skip(i).Take(freamlen).ToArray();
 
-                                this.Invoke(new READDATE(Readdate_Tab1), sendyBuffer);
+                                this.Invoke(new READDATE(Readdate), sendyBuffer);
                                 i += freamlen;
                             }
                             else i++;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
-using cmd_date;
+using static WindowsFormsApp1.cmd_date;
 using System.Security.Cryptography;
 
 namespace WindowsFormsApp1
@@ -131,11 +131,11 @@ namespace WindowsFormsApp1
                     }
                     else if (readdate[3] == 0x33 || readdate[3] == 0x21)  //振动模式读取参数
                     {
-                        Readcon(readdate);
+                        conread(readdate);
                     }
                     else if(readdate[3] == 0x22)  //请求最优值
                     {
-                        Readcon(readdate);
+                        conread(readdate);
                     }
                 }
                 else if(readdate[2] == 0x80)    //模块提示相关
