@@ -254,7 +254,8 @@ namespace WindowsFormsApp1
         private void Senddate_Bt_Click(object sender, EventArgs e)
         {
             CMD_TYPE_ZCL_SEND zcl;
-            switch (Com_Mode_Com.SelectedIndex)
+            // The templates set the boxes' text, so the choice is read from the text.
+            switch (Com_Mode_Com.Items.IndexOf(Com_Mode_Com.Text))
             {
                 case 0: zcl = CMD_TYPE_ZCL_SEND.ZCL_READ_ATTR_REQ; break;
                 case 1: zcl = CMD_TYPE_ZCL_SEND.ZCL_WRTIE_ATTR_REQ; break;
@@ -265,8 +266,8 @@ namespace WindowsFormsApp1
             data.AddRange(datapro.HexStringToBinary(Devicepoint_Text.Text));
             data.AddRange(datapro.HexStringToBinary(Vcode_Text.Text));
             data.AddRange(datapro.HexStringToBinary(CLASSID_TEXT.Text));
-            data.Add((byte)Cmd_Com.SelectedIndex);
-            data.Add((byte)Ask_Com.SelectedIndex);
+            data.Add((byte)Cmd_Com.Items.IndexOf(Cmd_Com.Text));
+            data.Add((byte)Ask_Com.Items.IndexOf(Ask_Com.Text));
             data.AddRange(datapro.HexStringToBinary(AttrNum_Text.Text));
             data.AddRange(datapro.HexStringToBinary(Attr_List_ID_TXET.Text) ?? new byte[0]);
             if (zcl == CMD_TYPE_ZCL_SEND.ZCL_WRTIE_ATTR_REQ)
