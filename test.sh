@@ -1,0 +1,19 @@
+#!/bin/bash
+# Builds the program, the tests and the stubs, then runs the tests under Xvfb with the module
+# stand-in; prints "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+gcc -shared -fPIC -O2 -o stubs/libptyioctl.so stubs/ptyioctl.c -ldl || exit 1
+dotnet build tests/Tests.csproj -nologo -v q || exit 1
+Xvfb :97 -screen 0 1280x800x24 >/dev/null 2>&1 &
+xvfb=$!
+sleep 1
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+DISPLAY=:97 LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono "$runner" tests/bin/Debug/net48/Tests.dll | tee /tmp/xunit-$$.log
+status=${PIPESTATUS[0]}
+kill $xvfb
+summary=$(grep -E 'Total: [0-9]+' /tmp/xunit-$$.log | tail -1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
+failed=$(( $(sed -E 's/.*Errors: ([0-9]+), Failed: ([0-9]+).*/\1 + \2/' <<<"$summary") ))
+echo "$(( total - failed )) passed, $failed failed"
+exit $status
