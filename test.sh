@@ -7,7 +7,7 @@ gcc -shared -fPIC -O2 -o stubs/libptyioctl.so stubs/ptyioctl.c -ldl || exit 1
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
 Xvfb :97 -screen 0 1280x800x24 >/dev/null 2>&1 &
 xvfb=$!
-sleep 1
+for i in $(seq 50); do [ -e /tmp/.X11-unix/X97 ] && break; sleep 0.2; done
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 DISPLAY=:97 LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono "$runner" tests/bin/Debug/net48/Tests.dll | tee /tmp/xunit-$$.log
 status=${PIPESTATUS[0]}
