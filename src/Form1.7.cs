@@ -286,15 +286,19 @@ namespace WindowsFormsApp1
             string[] device = device_net_in_list[device_net_in_list_count];
             Device_Short_Addr_Text.Text = device[1].Trim();
             Devicepoint_Text.Text = device[2].Trim();
-            IN_CLUSTER_LIST.Items.Clear();
-            OUT_CLUSTER_LIST.Items.Clear();
-            for (int i = 0; i + 6 <= device[4].Length; i += 6)
+            Cluster_List(IN_CLUSTER_LIST, device[4]);
+            Cluster_List(OUT_CLUSTER_LIST, device[5]);
+        }
+
+        /// <summary>
+        /// One item per cluster of a device's "lo hi " cluster string.
+        /// </summary>
+        private void Cluster_List(ListBox list, string clusters)
+        {
+            list.Items.Clear();
+            for (int i = 0; i + 6 <= clusters.Length; i += 6)
             {
-                IN_CLUSTER_LIST.Items.Add(device[4].Substring(i, 5));
-            }
-            for (int i = 0; i + 6 <= device[5].Length; i += 6)
-            {
-                OUT_CLUSTER_LIST.Items.Add(device[5].Substring(i, 5));
+                list.Items.Add(clusters.Substring(i, 5));
             }
         }
 

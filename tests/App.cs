@@ -112,6 +112,29 @@ namespace Tests
             Assert.Equal("Close Uart", Text("Uart_Bt"));
         }
 
+        /// <summary>
+        /// Runs a job on a Form1 whose port is open on a fresh stand-in, with the model picked.
+        /// </summary>
+        public static void Job(int model, Action<App> job) => Ui.Run(() =>
+        {
+            using (Module module = new Module())
+            {
+                App app = new App(module, model);
+                job(app);
+                app.Close();
+            }
+        });
+
+        /// <summary>
+        /// Runs a job on a Form1 with no port open, for frames the test feeds in itself.
+        /// </summary>
+        public static void Frames(Action<App> job) => Ui.Run(() =>
+        {
+            App app = new App();
+            job(app);
+            app.Close();
+        });
+
         public T Field<T>(string name)
         {
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);

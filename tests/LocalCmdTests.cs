@@ -10,109 +10,84 @@ namespace Tests
     public class LocalCmdTests
     {
         [Fact]
-        public void ChannelSetSelectsTheModulesChannels() => Ui.Run(() =>
+        public void ChannelSetSelectsTheModulesChannels() => App.Job(App.NetworkManager, app =>
         {
-            using (Module module = new Module())
-            {
-                App app = new App(module);
-                ListBox channels = app.Control<ListBox>("Ch_List");
-                app.Control<ComboBox>("Ch_Com").SelectedIndex = 1;
-                channels.SetSelected(4, true);
-                channels.SetSelected(9, true);
-                app.Click("Ch_Bt");
-                app.WaitMsg("set channal succeeded");
-                Assert.Equal(new[] { "11", "15", "20" }, channels.SelectedItems.Cast<string>());
-                app.Close();
-            }
+            ListBox channels = app.Control<ListBox>("Ch_List");
+            app.Control<ComboBox>("Ch_Com").SelectedIndex = 1;
+            channels.SetSelected(4, true);
+            channels.SetSelected(9, true);
+            app.Click("Ch_Bt");
+            app.WaitMsg("set channal succeeded");
+            Assert.Equal(new[] { "11", "15", "20" }, channels.SelectedItems.Cast<string>());
         });
 
         [Fact]
-        public void GroupsAddQueryAndReturn() => Ui.Run(() =>
+        public void GroupsAddQueryAndReturn() => App.Job(App.NetworkManager, app =>
         {
-            using (Module module = new Module())
-            {
-                App app = new App(module);
-                ListBox groups = app.Control<ListBox>("Gro_List");
-                app.Set("Gro_Text", "01 00");
-                app.Click("AddGro_Bt");
-                app.WaitMsg("Add group success");
-                Assert.True(Ui.Wait(() => groups.Items.Count == 1));
-                Assert.Equal("01 00 ", groups.Items[0]);
-                app.Click("AddGro_Bt");
-                app.WaitMsg("Add group error");
-                app.Click("QueGro_Bt");
-                app.WaitMsg("Succeeded in querying the added group");
-                groups.SelectedIndex = 0;
-                app.Click("ReturnGro_Bt");
-                app.WaitMsg("Back group success");
-                Assert.True(Ui.Wait(() => groups.Items.Count == 0));
-                app.Close();
-            }
+            ListBox groups = app.Control<ListBox>("Gro_List");
+            app.Set("Gro_Text", "01 00");
+            app.Click("AddGro_Bt");
+            app.WaitMsg("Add group success");
+            Assert.True(Ui.Wait(() => groups.Items.Count == 1));
+            Assert.Equal("01 00 ", groups.Items[0]);
+            app.Click("AddGro_Bt");
+            app.WaitMsg("Add group error");
+            app.Click("QueGro_Bt");
+            app.WaitMsg("Succeeded in querying the added group");
+            groups.SelectedIndex = 0;
+            app.Click("ReturnGro_Bt");
+            app.WaitMsg("Back group success");
+            Assert.True(Ui.Wait(() => groups.Items.Count == 0));
         });
 
         [Fact]
-        public void ModuleAttributesReadAndSet() => Ui.Run(() =>
+        public void ModuleAttributesReadAndSet() => App.Job(App.E18, app =>
         {
-            using (Module module = new Module())
-            {
-                App app = new App(module, App.E18);
-                app.Click("button1");
-                app.WaitMsg("read modbus_id succeed");
-                Assert.Equal("115200", app.Text("Baud_Set_Com"));
-                Assert.Equal("00 00 ", app.Text("Target_Addr_Text"));
-                Assert.Equal("01 ", app.Text("Short_EP_Text"));
-                Assert.Equal("20", app.Text("Cmd_Power_Text"));
-                Assert.Equal(3, app.Control<ComboBox>("Lp_Level_Com").SelectedIndex);
-                app.Set("Baud_Set_Com", "9600");
-                app.Set("Target_Addr_Text", "12 34");
-                app.Set("Short_EP_Text", "02");
-                app.Control<ComboBox>("Lp_Level_Com").SelectedIndex = 1;
-                app.Control<ComboBox>("Cmd_Power_Text").SelectedIndex = 2;
-                app.Set("Modbus_Text", "05");
-                app.Click("button2");
-                app.WaitMsg("write modbus_ip succeed");
-                foreach (string done in new[] { "write baud succeed", "write short addr succeed", "write port succeed", "write low power succeed", "write power succeed" })
-                    Assert.Contains(done, app.Msg);
-                app.Link("Clear_Lb_LinkClicked");
-                app.Click("button1");
-                app.WaitMsg("read modbus_id succeed");
-                Assert.Equal("9600", app.Text("Baud_Set_Com"));
-                Assert.Equal("12 34 ", app.Text("Target_Addr_Text"));
-                Assert.Equal("16", app.Text("Cmd_Power_Text"));
-                Assert.Equal(1, app.Control<ComboBox>("Lp_Level_Com").SelectedIndex);
-                Assert.Equal("05 ", app.Text("Modbus_Text"));
-                app.Close();
-            }
+            app.Click("button1");
+            app.WaitMsg("read modbus_id succeed");
+            Assert.Equal("115200", app.Text("Baud_Set_Com"));
+            Assert.Equal("00 00 ", app.Text("Target_Addr_Text"));
+            Assert.Equal("01 ", app.Text("Short_EP_Text"));
+            Assert.Equal("20", app.Text("Cmd_Power_Text"));
+            Assert.Equal(3, app.Control<ComboBox>("Lp_Level_Com").SelectedIndex);
+            app.Set("Baud_Set_Com", "9600");
+            app.Set("Target_Addr_Text", "12 34");
+            app.Set("Short_EP_Text", "02");
+            app.Control<ComboBox>("Lp_Level_Com").SelectedIndex = 1;
+            app.Control<ComboBox>("Cmd_Power_Text").SelectedIndex = 2;
+            app.Set("Modbus_Text", "05");
+            app.Click("button2");
+            app.WaitMsg("write modbus_ip succeed");
+            foreach (string done in new[] { "write baud succeed", "write short addr succeed", "write port succeed", "write low power succeed", "write power succeed" })
+                Assert.Contains(done, app.Msg);
+            app.Link("Clear_Lb_LinkClicked");
+            app.Click("button1");
+            app.WaitMsg("read modbus_id succeed");
+            Assert.Equal("9600", app.Text("Baud_Set_Com"));
+            Assert.Equal("12 34 ", app.Text("Target_Addr_Text"));
+            Assert.Equal("16", app.Text("Cmd_Power_Text"));
+            Assert.Equal(1, app.Control<ComboBox>("Lp_Level_Com").SelectedIndex);
+            Assert.Equal("05 ", app.Text("Modbus_Text"));
         });
 
         [Fact]
-        public void ModuleRefusesABaudItDoesNotHave() => Ui.Run(() =>
+        public void ModuleRefusesABaudItDoesNotHave() => App.Job(App.E18, app =>
         {
-            using (Module module = new Module())
-            {
-                App app = new App(module, App.E18);
-                app.Set("Baud_Set_Com", "1200");
-                app.Click("button2");
-                app.WaitMsg("write baud error");
-                app.Close();
-            }
+            app.Set("Baud_Set_Com", "1200");
+            app.Click("button2");
+            app.WaitMsg("write baud error");
         });
 
         [Fact]
-        public void UtcSetThenRead() => Ui.Run(() =>
+        public void UtcSetThenRead() => App.Job(App.NetworkManager, app =>
         {
-            using (Module module = new Module())
-            {
-                App app = new App(module);
-                app.Set("UTC_Text", "2024-05-06 07:08:09");
-                app.Click("SetUTC_Bt");
-                app.WaitMsg("write succeed");
-                app.Set("UTC_Text", "");
-                app.Click("ReadUTC_Bt");
-                app.WaitMsg("read succeed");
-                Assert.StartsWith("2024-05-06 07:08:", app.Text("UTC_Text"));
-                app.Close();
-            }
+            app.Set("UTC_Text", "2024-05-06 07:08:09");
+            app.Click("SetUTC_Bt");
+            app.WaitMsg("write succeed");
+            app.Set("UTC_Text", "");
+            app.Click("ReadUTC_Bt");
+            app.WaitMsg("read succeed");
+            Assert.StartsWith("2024-05-06 07:08:", app.Text("UTC_Text"));
         });
     }
 }
