@@ -5,11 +5,14 @@ set -uo pipefail
 cd "$(dirname "$0")"
 gcc -shared -fPIC -O2 -o stubs/libptyioctl.so stubs/ptyioctl.c -ldl || exit 1
 dotnet build tests/Tests.csproj -nologo -v q || exit 1
-Xvfb :97 -screen 0 1280x800x24 >/dev/null 2>&1 &
+# Xvfb writes the display number to fd 3 only once it accepts connections.
+ready=$(mktemp -u); mkfifo "$ready"
+Xvfb :97 -displayfd 3 -screen 0 1280x800x24 3>"$ready" >/dev/null 2>&1 &
 xvfb=$!
-for i in $(seq 50); do [ -e /tmp/.X11-unix/X97 ] && break; sleep 0.2; done
+read -r -t 60 display <"$ready" || { echo "Xvfb did not start"; exit 1; }
+rm -f "$ready"
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-DISPLAY=:97 LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono "$runner" tests/bin/Debug/net48/Tests.dll | tee /tmp/xunit-$$.log
+DISPLAY=":$display" LD_PRELOAD="$PWD/stubs/libptyioctl.so" mono "$runner" tests/bin/Debug/net48/Tests.dll | tee /tmp/xunit-$$.log
 status=${PIPESTATUS[0]}
 kill $xvfb
 summary=$(grep -E 'Total: [0-9]+' /tmp/xunit-$$.log | tail -1)
