@@ -120,6 +120,7 @@ namespace WindowsFormsApp1
         public string HexStringToASCII(string hexstring)
         {
             byte[] bt = HexStringToBinary(hexstring);
+            if (bt == null) return "";
             String lin = "";
             for (int i = 0; i < bt.Length; i++)   //字节数组转换为字符串
             {

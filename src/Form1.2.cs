@@ -91,14 +91,14 @@ namespace WindowsFormsApp1
         private void proread(byte[] redate)
         {
             // Byte 5 is the group count, with 2 bytes per group starting at offset 6. A count of 3
-            // reads bytes 6 to 11.
+            // reads bytes 6 to 11, as far as the buffer holds them.
             int messagelen = redate[5];
             Gro_List.Items.Clear();
             if (messagelen != 0)
             {
                 byte[] does = new byte[2];
                 string str;
-                for (int i = 0; i < messagelen * 2; i = i + 2)
+                for (int i = 0; i < messagelen * 2 && i + 7 < redate.Length; i = i + 2)
                 {
                     does[0] = redate[i + 0 + 6];
                     does[1] = redate[i + 1 + 6];
@@ -312,7 +312,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // The command mode reply is matched on its first three bytes only.
-                    if (buffer[0] == 0x55 && buffer[1] == 0x03 && buffer[2] == 0xff)
+                    if (buffer.Length >= 3 && buffer[0] == 0x55 && buffer[1] == 0x03 && buffer[2] == 0xff)
                     {
                         Msg.AppendText("enter cmd_mode succeeded" + "\r\n");
                     }
@@ -389,7 +389,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // The transparent mode reply is matched on its first three bytes only.
-                    if (buffer[0] == 0x55 && buffer[1] == 0x04 && buffer[2] == 0x00)
+                    if (buffer.Length >= 3 && buffer[0] == 0x55 && buffer[1] == 0x04 && buffer[2] == 0x00)
                     {
                         Msg.AppendText("enter trans_mode succeeded" + "\r\n");
                     }
@@ -461,7 +461,7 @@ namespace WindowsFormsApp1
                     serialPort1.Read(buffer, 0, length);
                     // Byte 0 is the frame header, bytes 2 and 3 are the command code (0x00 is
                     // status), and byte 4 is the network state.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x00)
+                    if (buffer.Length >= 4 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x00)
                     {
                         switch (buffer[4])
                         {
@@ -542,7 +542,7 @@ namespace WindowsFormsApp1
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x04 is the reset reply, shared by logout and factory restore.
                     // Byte 4 equal to 0 means success.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x04 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x04 && buffer[4] == 0x00)
                     {
                         Msg.AppendText("Logout success" + "\r\n");
                     }
@@ -636,7 +636,7 @@ namespace WindowsFormsApp1
                 {
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x00)
+                    if (buffer.Length >= 4 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x00)
                     {
                         switch (buffer[4])
                         {
@@ -712,7 +712,7 @@ namespace WindowsFormsApp1
                 {
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x04 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x04 && buffer[4] == 0x00)
                     {
                         Msg.AppendText("Factory restoration succeeded" + "\r\n");
                     }
@@ -801,7 +801,7 @@ namespace WindowsFormsApp1
                 {
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x00)
+                    if (buffer.Length >= 4 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x00)
                     {
                         switch (buffer[4])
                         {
@@ -901,7 +901,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // The start mode reply counts both 0x00 and 0x02 in byte 4 as success.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x01 && (buffer[4] == 0x00 || buffer[4] == 0x02))
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x01 && (buffer[4] == 0x00 || buffer[4] == 0x02))
                     {
                         Msg.AppendText("Soft-start write succeeded" + "\r\n");
                     }
@@ -948,7 +948,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x08 is the PAN ID reply.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x08 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x08 && buffer[4] == 0x00)
                     {
                         Msg.AppendText("PANID write secceeded" + "\r\n");
                     }
@@ -995,7 +995,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x05 is the node type reply.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x05 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x05 && buffer[4] == 0x00)
                     {
                         Msg.AppendText("device type write succeeded" + "\r\n");
                     }
@@ -1138,7 +1138,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x02 is the open network reply.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x02 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x02 && buffer[4] == 0x00)
                     {
                         Msg.AppendText("Open net successed" + "\r\n");
                     }
@@ -1210,7 +1210,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x03 is the close network reply.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x03 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x03 && buffer[4] == 0x00)
                     {
                         Msg.AppendText("Close net succeeded" + "\r\n");
                     }
@@ -1295,8 +1295,9 @@ namespace WindowsFormsApp1
                     {
                         // On tabs 1 to 3 the reply is dispatched straight to Readbuffer on the UI
                         // thread. On any other tab only IP_READ_FALG is raised, and the *_IP
-                        // handlers poll that flag.
-                        if (tabControl.SelectedIndex == 1 || tabControl.SelectedIndex == 2 || tabControl.SelectedIndex == 3)
+                        // handlers poll that flag. The tab is read on the UI thread too.
+                        int tab = (int)this.Invoke(new Func<int>(() => tabControl.SelectedIndex));
+                        if (tab == 1 || tab == 2 || tab == 3)
                         {
                             byte[] buffer = new byte[IP_READ_FALG_len];
                             // The reply is copied out before the Invoke, and Control.Invoke blocks
@@ -1305,7 +1306,7 @@ namespace WindowsFormsApp1
                             System.Array.Copy(redate, buffer, IP_READ_FALG_len);
                             // The raw reply is decoded as UTF-8 for the log only, so binary bytes
                             // may show as replacement characters.
-                            Msg.AppendText(System.Text.Encoding.UTF8.GetString(buffer) + "\r\n");
+                            this.Invoke(new Action(() => Msg.AppendText(System.Text.Encoding.UTF8.GetString(buffer) + "\r\n")));
                             this.Invoke(new READDATE(Readbuffer), new object[] { buffer });
                             IP_READ_FALG_len = 0x00;
                         }
@@ -1330,7 +1331,7 @@ namespace WindowsFormsApp1
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x09 is the group list reply, and its entries start at offset
                     // 6.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x09 && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x09 && buffer[4] == 0x00)
                     {
                         proread(buffer);
                         Msg.AppendText("Succeeded in querying the added group" + "\r\n");
@@ -1395,7 +1396,7 @@ namespace WindowsFormsApp1
                     byte[] buffer = new byte[length];
                     serialPort1.Read(buffer, 0, length);
                     // Command code 0x0A is the add group reply.
-                    if (buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x0A && buffer[4] == 0x00)
+                    if (buffer.Length >= 5 && buffer[0] == 0x55 && buffer[2] == 0x00 && buffer[3] == 0x0A && buffer[4] == 0x00)
                     {
                         Msg.AppendText("Add group success" + "\r\n");
                     }

@@ -35,8 +35,8 @@ namespace WindowsFormsApp1
         {
            
                 // Only bytes already buffered are read, so a reply still in transit is reported as
-                // no response or arrives cut short. The frame checks index up to offset 4, so the
-                // whole reply must be buffered when this runs.
+                // no response or arrives cut short. The frame checks index up to offset 4, so a
+                // reply of fewer than 5 bytes is not matched.
                 int count = serialPort1.BytesToRead;
                 if (count > 0)
                 {
@@ -46,7 +46,7 @@ namespace WindowsFormsApp1
                     // byte 3 echoes the command code, and byte 4 is the status, with 0x00 meaning
                     // success. Byte 1 is not checked. A code 0x09 frame is handed to proread, and
                     // any other frame is dropped without a message.
-                    if (receData[0] == 0x55 && receData[2] == 0x00 &&
+                    if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 &&
                     receData[3] == 0x09 && receData[4] == 0x00)
                     {
                         proread(receData);
@@ -122,7 +122,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 &&
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 &&
                     receData[3] == 0x0b && receData[4] == 0x00)
                 {
                     Msg.AppendText("Back group success\r\n");
@@ -183,7 +183,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 &&
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 &&
                    receData[3] == 0x09 && receData[4] == 0x00)
                 {
                     proread(receData);
@@ -280,7 +280,7 @@ namespace WindowsFormsApp1
                 byte[] receData = new byte[count];
                 // The baud decode reads up to offset 8, so at least nine bytes must have arrived.
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
                 {
                     // Baud is four bytes at offsets 5 to 8, least significant first. For example,
                     // 00 C2 01 00 gives 0x0001C200, which is 115200.
@@ -327,7 +327,7 @@ namespace WindowsFormsApp1
                 serialPort1.Read(receData, 0, count);
                 // Attribute writes answer with code 0x11 whatever the attribute, so this handler
                 // relies on readATTflag having been set for the baud write.
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
                 {
                     Msg.AppendText("write baud succeed\r\n");
                 }
@@ -417,7 +417,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
                 {
                     byte[] shortAdd = new byte[2];
                     shortAdd[0] = receData[5];
@@ -474,7 +474,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
                 {
                     Msg.AppendText("write short addr succeed\r\n");
                 }
@@ -552,7 +552,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
                 {
                     // The port is a single byte at offset 5.
                     byte[] port = new byte[1];
@@ -598,7 +598,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
                 {
                     Msg.AppendText("write port succeed\r\n");
                 }
@@ -678,7 +678,7 @@ namespace WindowsFormsApp1
                 serialPort1.Read(receData, 0, count);
                 // Power replies carry code 0x0d for both read and write. The other attributes
                 // answer 0x10 for a read and 0x11 for a write.
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x0d && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x0d && receData[4] == 0x00)
                 {
                     // The reply byte is shown as-is in decimal. A write instead derives its byte
                     // from the list index plus 14.
@@ -720,7 +720,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x0d && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x0d && receData[4] == 0x00)
                 {
                     Msg.AppendText("write power succeed\r\n");
                 }
@@ -805,7 +805,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
                 {
                     // Only levels 0 to 3 map to a list entry. Any other byte leaves the current
                     // selection unchanged and still logs success.
@@ -875,7 +875,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
                 {
                     Msg.AppendText("write low power succeed\r\n");
                 }
@@ -954,7 +954,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x10 && receData[4] == 0x00)
                 {
                     // The Modbus ID is a single byte at offset 5.
                     byte[] port = new byte[1];
@@ -1001,7 +1001,7 @@ namespace WindowsFormsApp1
             {
                 byte[] receData = new byte[count];
                 serialPort1.Read(receData, 0, count);
-                if (receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
+                if (receData.Length >= 5 && receData[0] == 0x55 && receData[2] == 0x00 && receData[3] == 0x11 && receData[4] == 0x00)
                 {
                     Msg.AppendText("write modbus_ip succeed\r\n");
                 }

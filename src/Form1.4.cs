@@ -519,7 +519,7 @@ namespace WindowsFormsApp1
             int curId = 0;
             if (listView1.FocusedItem != null)
             {
-                if (listView1.SelectedItems != null)
+                if (listView1.SelectedItems.Count > 0)
                 {
                     curId = this.listView1.SelectedItems[0].Index;
                     Node_MACAddr_Text.Text = device_addr_list[curId, 3];
@@ -758,17 +758,18 @@ namespace WindowsFormsApp1
                 return;
             }
             
+            socketClient?.Close();
             socketClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            //获取textbox中输入的ip地址
-            if(Dns_TEXT.Text.Trim() != "")
-                 IP_Address_TEXT.Text = Dns.GetHostEntry(Dns_TEXT.Text.Trim()).AddressList[0].ToString();
-
-            //记录服务器的IP地址
-            IPAddress ipaddress = IPAddress.Parse(IP_Address_TEXT.Text.Trim());
-            //将获取的ip地址和端口号绑定
-            IPEndPoint point = new IPEndPoint(ipaddress, int.Parse(IP_PORT_TEXT.Text.Trim()));
             try
             {
+                //获取textbox中输入的ip地址
+                if(Dns_TEXT.Text.Trim() != "")
+                     IP_Address_TEXT.Text = Array.Find(Dns.GetHostEntry(Dns_TEXT.Text.Trim()).AddressList, a => a.AddressFamily == AddressFamily.InterNetwork).ToString();
+
+                //记录服务器的IP地址
+                IPAddress ipaddress = IPAddress.Parse(IP_Address_TEXT.Text.Trim());
+                //将获取的ip地址和端口号绑定
+                IPEndPoint point = new IPEndPoint(ipaddress, int.Parse(IP_PORT_TEXT.Text.Trim()));
                 socketClient.Connect(point);//与目标ip建立socket连接
                 Msg.AppendText("Sueecssed!\r\n");
                 ThreadStart ts = new ThreadStart(RecMsg);//创建线程
@@ -783,6 +784,7 @@ namespace WindowsFormsApp1
             catch (Exception ex)
             {
 
+                socketClient.Close();
                 Msg.AppendText(ex.Message + "\r\n");
                 Msg.AppendText("Disconnect From Server!\r\n");
                 IP_connect = false;
@@ -800,15 +802,15 @@ namespace WindowsFormsApp1
             {
                 IP_READ_FALG = true;
                 Thread.Sleep(10);
-                if (tabControl.SelectedIndex == 2 || tabControl.SelectedIndex == 1 || tabControl.SelectedIndex == 3)
+                int tab = (int)this.Invoke(new Func<int>(() => tabControl.SelectedIndex));
+                if (tab == 2 || tab == 1 || tab == 3)
                 {
                     byte[] temp731 = new byte[count];
                     Array.Copy(redate, temp731, count);
                     this.Invoke(new READDATE(Readbuffer), new object[] { temp731 });
                 }
+                socketClient.BeginReceive(redate, 0, redate.Length, SocketFlags.None, new AsyncCallback(TCP_REC_CB), state);
             }
-
-            socketClient.BeginReceive(redate, 0, redate.Length, SocketFlags.None, new AsyncCallback(TCP_REC_CB), state);
         }
 
         private void NET_CLOSE_BT_Click(object sender, EventArgs e)
@@ -837,14 +839,18 @@ namespace WindowsFormsApp1
                         IP_READ_FALG_len += reclen;
                         timerflag = 2;
                     }
+                    else throw new SocketException((int)SocketError.Disconnecting);
                 }
                 catch (Exception)
                 {
                     //服务器端断开
-                    Msg.AppendText("Disconnect From Server!\r\n");
-                    NET_CONNECT_BT.Enabled = true;
-                    NET_CLOSE_BT.Enabled = false;
                     IP_connect = false;
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        Msg.AppendText("Disconnect From Server!\r\n");
+                        NET_CONNECT_BT.Enabled = true;
+                        NET_CLOSE_BT.Enabled = false;
+                    }));
                     return;
                 }
 

@@ -81,25 +81,24 @@ namespace WindowsFormsApp1
         {
             try
             {
-                // Resynchronises byte by byte: a missing header, a length byte of 0 or 1, or a
-                // check mismatch each advance only one byte. A valid frame is skipped as a whole.
+                // Resynchronises byte by byte: a missing header, a length byte of 0 or 1, a length
+                // past the buffer's end, or a check mismatch each advance only one byte. A valid
+                // frame is skipped as a whole.
                 for (int i = 0; i < readdate.Length; )
                 {
                     if (readdate[i] == 0x55)
                     {
                         int freamlen = readdate[1 + i] + 2;
-                        // A length byte below 2 would leave no room for a checked byte, so such a
+                        // A length byte below 2 would leave no room for a checked byte, and a
+                        // declared length that runs past the buffer cannot be checked, so such a
                         // header is treated as noise.
-                        if (freamlen > 3)
+                        if (freamlen > 3 && i + freamlen <= readdate.Length)
                         {
                             byte[] check = new byte[freamlen - 3]; 
                             for (int j = 0; j < freamlen - 3; j++)
                             {
                                 check[j] = readdate[i + 2 + j];
                             }
-                            // A frame whose declared length runs past the buffer throws here and
-                            // ends the whole scan in the empty catch, so frames after it in the
-                            // same buffer are not handled.
                             if (datapro.Get_CheckXor(check) == readdate[i + freamlen - 1])
                             {
                                 byte[] sendyBuffer = readdate.Skip(i).Take(freamlen).ToArray();
@@ -410,7 +409,7 @@ namespace WindowsFormsApp1
                                     }
                                     break;
                                 case cmd_date.ATT_TYPE.TYPE_MODE: // 切换模式
-                                    if (readdate[2] == 0x00)
+                                    if (readdate[4] == 0x00)
                                     {
                                         Msg.AppendText("enter trans_mode succeeded" + "\r\n");
                                     }
@@ -523,14 +522,16 @@ namespace WindowsFormsApp1
             proc.StartInfo.FileName = aa + "\\EBYTE网络配置工具V5_0.exe";
             proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             proc.Start();
-            // Busy-waits on the UI thread until the started program has a main window. The form
-            // stays unresponsive meanwhile, and the wait does not end if no window ever appears.
-            while (proc.MainWindowHandle.ToInt32() == 0)
+            // Waits, handling the form's messages, until the started program has a main window;
+            // it gives up after about 10 s or once the program has exited.
+            int wait = 0;
+            while (!proc.HasExited && proc.MainWindowHandle.ToInt32() == 0 && wait++ < 100)
             {
                 System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
             }
             // 3 is the Win32 SW_MAXIMIZE command, so the tool opens maximised.
-            ShowWindow(proc.MainWindowHandle, 3);
+            if (!proc.HasExited) ShowWindow(proc.MainWindowHandle, 3);
         }
 
         /// <summary>

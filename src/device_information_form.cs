@@ -57,7 +57,7 @@ namespace WindowsFormsApp1
             if (form2_list.FocusedItem != null)
             {
 
-                if (form2_list.SelectedItems != null)
+                if (form2_list.SelectedItems.Count > 0)
                 {
                     int ii = 0;
                     ii = form2_list.SelectedItems[0].Index;//获取所点击行
@@ -148,10 +148,8 @@ namespace WindowsFormsApp1
            
             Form1.device_cmd[0] = "批发";
             Form1.device_cmd[1] = ii.ToString();
-            // The interval is in milliseconds. If the text is not a whole number, int.Parse throws
-            // before B_Deviceevent is raised, after multi_item and device_cmd have already been
-            // written.
-            Form1.miltitime = int.Parse(Muilt_time_txt.Text);
+            // The interval is in milliseconds. If the text is not a whole number, it is 0 ms.
+            int.TryParse(Muilt_time_txt.Text, out Form1.miltitime);
             B_Deviceevent();
         }
     }

@@ -120,8 +120,7 @@ namespace Tests
             using (Module module = new Module())
             {
                 App app = new App(module, model);
-                job(app);
-                app.Close();
+                try { job(app); } finally { app.Close(); }
             }
         });
 

@@ -38,6 +38,11 @@ namespace Tests
             app.Click("ReturnGro_Bt");
             app.WaitMsg("Back group success");
             Assert.True(Ui.Wait(() => groups.Items.Count == 0));
+            // A list reply that holds fewer groups than its count shows the groups it holds.
+            app.Link("Clear_Lb_LinkClicked");
+            app.Call("Readbuffer", new byte[] { 0x55, 0x07, 0x00, 0x09, 0x00, 0x02, 0x01, 0x00, 0x0A });
+            Assert.Equal("Succeeded in querying the added group\r\n", app.Msg);
+            Assert.Equal(new[] { "01 00 " }, groups.Items.Cast<string>());
         });
 
         [Fact]

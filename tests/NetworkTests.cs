@@ -203,6 +203,12 @@ namespace Tests
             app.Set("Muilt_time_txt", "100");
             app.Click("Multi_Send");
             Assert.True(Ui.Wait(() => app.Msg.Contains("ZCL received：55 12 82 0F 01 1A") && app.Msg.Contains("ZCL received：55 12 82 0F 02 1A")));
+            // An empty interval sends without a pause.
+            app.Link("Clear_Lb_LinkClicked");
+            list.Items[0].Selected = false;
+            app.Set("Muilt_time_txt", "");
+            app.Click("Multi_Send");
+            app.WaitMsg("ZCL received：55 12 82 0F 02 1A");
         });
     }
 }
