@@ -95,7 +95,7 @@ namespace WindowsFormsApp1
             }
             return s;
         }
-        public string ArrToStr1(byte[] arr)
+        public string ArrToStr(byte[] arr)
 
         {
             string s = "";

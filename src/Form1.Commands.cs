@@ -43,7 +43,7 @@ namespace WindowsFormsApp1
             // 更新消息文本框，通知用户列表已刷新完成
             Msg.AppendText("Refresh list completed\r\n");
         }
-        void ListViewXX()
+        void ListviewDel()
         {
             // Only the selected rows are removed, and the rest stay in order.
             foreach (ListViewItem bt in listView1.SelectedItems)
@@ -78,7 +78,7 @@ namespace WindowsFormsApp1
                         does[7] = redate[i + 7 + 6];
                         does[8] = redate[i + 8 + 6];
 
-                        str = datapro.ArrToStr1(does);
+                        str = datapro.ArrToStr(does);
                         str = str.ToUpper();
                         Con_List.Items.Add(str);
                     }
@@ -103,7 +103,7 @@ namespace WindowsFormsApp1
                     does[0] = redate[i + 0 + 6];
                     does[1] = redate[i + 1 + 6];
 
-                    str = datapro.ArrToStr1(does);
+                    str = datapro.ArrToStr(does);
                     str = str.ToUpper();
                     Gro_List.Items.Add(str);
                 }
@@ -111,7 +111,7 @@ namespace WindowsFormsApp1
             }
         }
 
-        private void channalread(byte[] redate)
+        private void channelread(byte[] redate)
         {
             // This loop reads bytes 5 to Length-2, so the last byte of the frame is never treated
             // as a channel.
@@ -138,7 +138,7 @@ namespace WindowsFormsApp1
             {
                 buff[i] = redate[i + 4];
             }
-            string str = datapro.ArrToStr1(buff);
+            string str = datapro.ArrToStr(buff);
             Node_OutAddr_Text.Text = str;
         }
 
@@ -201,37 +201,37 @@ namespace WindowsFormsApp1
                 {
                     temp[i] = buffer[i + 6];
                 }
-                Mac_Text.Text = datapro.ArrToStr1(temp);
+                Mac_Text.Text = datapro.ArrToStr(temp);
 
 
 
                 byte[] temp0 = new byte[1];
                 temp0[0] = (byte)buffer[14];
-                Ch_Com.Text = datapro.ArrToStr1(temp0).ToUpper();
+                Ch_Com.Text = datapro.ArrToStr(temp0).ToUpper();
 
                 byte[] temp1 = new byte[2];
                 temp1[0] = (byte)buffer[15];
                 temp1[1] = (byte)buffer[16];
-                Pan_Text.Text = datapro.ArrToStr1(temp1);
+                Pan_Text.Text = datapro.ArrToStr(temp1);
 
                 byte[] temp2 = new byte[2];
                 temp2[0] = (byte)buffer[17];
                 temp2[1] = (byte)buffer[18];
-                Short_Text.Text = datapro.ArrToStr1(temp2);
+                Short_Text.Text = datapro.ArrToStr(temp2);
 
                 byte[] temp3 = new byte[8];
                 for (int i = 0; i < 8; i++)
                 {
                     temp3[i] = buffer[i + 19];
                 }
-                LastID_Text.Text = datapro.ArrToStr1(temp3);
+                LastID_Text.Text = datapro.ArrToStr(temp3);
 
                 byte[] temp4 = new byte[16];
                 for (int i = 0; i < 16; i++)
                 {
                     temp4[i] = buffer[i + 27];
                 }
-                Key_Text.Text = datapro.ArrToStr1(temp4);
+                Key_Text.Text = datapro.ArrToStr(temp4);
             }
         }
         private void delnetcmd(byte[] buffer)
@@ -295,7 +295,7 @@ namespace WindowsFormsApp1
                 {
                     temp[i] = buffer[i + 6];
                 }
-                Mac_Text.Text = datapro.ArrToStr1(temp);
+                Mac_Text.Text = datapro.ArrToStr(temp);
 
 
             }
@@ -330,9 +330,9 @@ namespace WindowsFormsApp1
         private void Cmd_Bt_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[1] == 0x03 && redate[2] == 0xff)
@@ -408,9 +408,9 @@ namespace WindowsFormsApp1
         private void Trans_Bt_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[1] == 0x04 && redate[2] == 0x00)
@@ -496,10 +496,10 @@ namespace WindowsFormsApp1
             {
                 // The length is taken and zeroed together so the next network reply starts from an
                 // empty buffer.
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
                 // The IP reply length must also be 44 or 15, matching the serial check.
-                if (IP_READ_FALG == true && (i == 44 || i == 15))
+                if (IP_READ_FLAG == true && (i == 44 || i == 15))
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x00)
@@ -560,9 +560,9 @@ namespace WindowsFormsApp1
         private void Clear_Bt_read_write_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x04 && redate[4] == 0x00)
                     {
@@ -669,9 +669,9 @@ namespace WindowsFormsApp1
         private void Restore_Bt_read_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true && (i == 44 || i == 15))
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true && (i == 44 || i == 15))
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x00)
@@ -731,9 +731,9 @@ namespace WindowsFormsApp1
         private void Restore_Bt_read_write_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x04 && redate[4] == 0x00)
                     {
@@ -836,9 +836,9 @@ namespace WindowsFormsApp1
         private void Read_Bt_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true && (i == 44 || i == 15))
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true && (i == 44 || i == 15))
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x00)
@@ -919,10 +919,10 @@ namespace WindowsFormsApp1
         private void Write_Bt_Read_Soft_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
 
-                if (IP_READ_FALG == true)
+                if (IP_READ_FLAG == true)
                 {
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x01 && (redate[4] == 0x00 || redate[4] == 0x02))
                     {
@@ -966,9 +966,9 @@ namespace WindowsFormsApp1
         private void Write_Bt_read_PANID_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x08 && redate[4] == 0x00)
@@ -1014,9 +1014,9 @@ namespace WindowsFormsApp1
         private void Write_Bt_read_DevType_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x05 && redate[4] == 0x00)
@@ -1156,22 +1156,22 @@ namespace WindowsFormsApp1
         private void Open_Net_Bt_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
                 // This mirrors the serial wait: it stops early once the network side raises
-                // IP_READ_FALG.
+                // IP_READ_FLAG.
                 for (int ii = 0; ii < 12; ii++)
                 {
-                    if (IP_READ_FALG == true)
+                    if (IP_READ_FLAG == true)
                         break;
                     else
                     {
                         Thread.Sleep(DEF_CONRECV);
                         System.Windows.Forms.Application.DoEvents();
-                        i = IP_READ_FALG_len;
+                        i = IP_READ_FLAG_len;
                     }
                 }
-                if (IP_READ_FALG == true)
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x02 && redate[4] == 0x00)
@@ -1228,9 +1228,9 @@ namespace WindowsFormsApp1
         private void Close_Net_Bt_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
-                if (IP_READ_FALG == true)
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x03 && redate[4] == 0x00)
@@ -1294,25 +1294,25 @@ namespace WindowsFormsApp1
                     if (timerflag >= 3)
                     {
                         // On tabs 1 to 3 the reply is dispatched straight to Readbuffer on the UI
-                        // thread. On any other tab only IP_READ_FALG is raised, and the *_IP
+                        // thread. On any other tab only IP_READ_FLAG is raised, and the *_IP
                         // handlers poll that flag. The tab is read on the UI thread too.
                         int tab = (int)this.Invoke(new Func<int>(() => tabControl.SelectedIndex));
                         if (tab == 1 || tab == 2 || tab == 3)
                         {
-                            byte[] buffer = new byte[IP_READ_FALG_len];
+                            byte[] buffer = new byte[IP_READ_FLAG_len];
                             // The reply is copied out before the Invoke, and Control.Invoke blocks
                             // until Readbuffer returns, so the length is zeroed only after the
                             // reply has been handled.
-                            System.Array.Copy(redate, buffer, IP_READ_FALG_len);
+                            System.Array.Copy(redate, buffer, IP_READ_FLAG_len);
                             // The raw reply is decoded as UTF-8 for the log only, so binary bytes
                             // may show as replacement characters.
                             this.Invoke(new Action(() => Msg.AppendText(System.Text.Encoding.UTF8.GetString(buffer) + "\r\n")));
                             this.Invoke(new READDATE(Readbuffer), new object[] { buffer });
-                            IP_READ_FALG_len = 0x00;
+                            IP_READ_FLAG_len = 0x00;
                         }
                         else
                         {
-                            IP_READ_FALG = true;
+                            IP_READ_FLAG = true;
                         }
                         // Resetting to 0 stops the counter until it is set nonzero again, so each
                         // burst of data is dispatched once.
@@ -1351,10 +1351,10 @@ namespace WindowsFormsApp1
         private void QueGro_Bt_read_IP()
         {
             {
-                int i = IP_READ_FALG_len;
-                IP_READ_FALG_len = 0;
+                int i = IP_READ_FLAG_len;
+                IP_READ_FLAG_len = 0;
 
-                if (IP_READ_FALG == true)
+                if (IP_READ_FLAG == true)
                 {
 
                     if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x09 && redate[4] == 0x00)

@@ -9,14 +9,14 @@ namespace WindowsFormsApp1
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Handles the network reply to an add-group request. IP_READ_FALG marks that a reply
+        /// Handles the network reply to an add-group request. IP_READ_FLAG marks that a reply
         /// arrived, and redate holds it. Success is code 0x0a with status 0x00.
         /// </summary>
         private void AddGro_Bt_read_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -69,9 +69,9 @@ namespace WindowsFormsApp1
         /// </summary>
         private void AddGro_Bt_read_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -150,9 +150,9 @@ namespace WindowsFormsApp1
         /// </summary>
         private void ReturnGro_Bt_Del_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -204,9 +204,9 @@ namespace WindowsFormsApp1
         /// </summary>
         private void ReturnGro_Bt_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
             }
             else if (redate[0] == 0x55 && redate[2] == 0x00 &&
@@ -302,9 +302,9 @@ namespace WindowsFormsApp1
         /// </summary>
         private void ReadSetBaud_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -344,9 +344,9 @@ namespace WindowsFormsApp1
 
         private void ReadSetBaud_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -425,7 +425,7 @@ namespace WindowsFormsApp1
                     // The two address bytes are shown in received order. The write path sends
                     // HexStringToBinary's first two bytes in the same positions, so a value read
                     // and then written back keeps its byte order.
-                    Target_Addr_Text.Text = datapro.ArrToStr1(shortAdd);
+                    Target_Addr_Text.Text = datapro.ArrToStr(shortAdd);
                     Msg.AppendText("read short addr succeed\r\n");
                 }
                 else
@@ -445,7 +445,7 @@ namespace WindowsFormsApp1
             // Socket.Receive blocks the UI thread until data arrive. It returns 0 when the peer
             // closes gracefully, which is reported as no response, and it throws SocketException
             // if a receive timeout is set and expires. Unlike the other network handlers, this one
-            // reads the socket directly instead of using redate and IP_READ_FALG.
+            // reads the socket directly instead of using redate and IP_READ_FLAG.
             int count = socketClient.Receive(receData);
             if (count > 0)
             {
@@ -454,7 +454,7 @@ namespace WindowsFormsApp1
                     byte[] shortAdd = new byte[2];
                     shortAdd[0] = receData[5];
                     shortAdd[1] = receData[6];
-                    Target_Addr_Text.Text = datapro.ArrToStr1(shortAdd);
+                    Target_Addr_Text.Text = datapro.ArrToStr(shortAdd);
                     Msg.AppendText("read short addr succeed\r\n");
                 }
                 else
@@ -491,9 +491,9 @@ namespace WindowsFormsApp1
 
         private void ReadSetshortaddr_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -557,7 +557,7 @@ namespace WindowsFormsApp1
                     // The port is a single byte at offset 5.
                     byte[] port = new byte[1];
                     port[0] = receData[5];
-                    Short_EP_Text.Text = datapro.ArrToStr1(port);
+                    Short_EP_Text.Text = datapro.ArrToStr(port);
                     Msg.AppendText("read port succeed\r\n");
                 }
                 else
@@ -573,9 +573,9 @@ namespace WindowsFormsApp1
 
         private void ReadSetEP_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -583,7 +583,7 @@ namespace WindowsFormsApp1
             {
                 byte[] port = new byte[1];
                 port[0] = redate[5];
-                Short_EP_Text.Text = datapro.ArrToStr1(port);
+                Short_EP_Text.Text = datapro.ArrToStr(port);
                 Msg.AppendText("read port succeed\r\n");
             }
             else
@@ -615,9 +615,9 @@ namespace WindowsFormsApp1
 
         private void ReadSetEP_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -697,9 +697,9 @@ namespace WindowsFormsApp1
         }
         private void ReadSetPowermode_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -737,9 +737,9 @@ namespace WindowsFormsApp1
 
         private void ReadSetPowermode_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -838,9 +838,9 @@ namespace WindowsFormsApp1
         }
         private void ReadSetLP_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -892,9 +892,9 @@ namespace WindowsFormsApp1
 
         private void ReadSetLP_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -959,7 +959,7 @@ namespace WindowsFormsApp1
                     // The Modbus ID is a single byte at offset 5.
                     byte[] port = new byte[1];
                     port[0] = receData[5];
-                    Modbus_Text.Text = datapro.ArrToStr1(port);
+                    Modbus_Text.Text = datapro.ArrToStr(port);
                     Msg.AppendText("read modbus_id succeed\r\n");
                 }
                 else
@@ -975,9 +975,9 @@ namespace WindowsFormsApp1
 
         private void ReadModbus_read_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }
@@ -985,7 +985,7 @@ namespace WindowsFormsApp1
             {
                 byte[] port = new byte[1];
                 port[0] = redate[5];
-                Modbus_Text.Text = datapro.ArrToStr1(port);
+                Modbus_Text.Text = datapro.ArrToStr(port);
                 Msg.AppendText("read modbus_id succeed\r\n");
             }
             else
@@ -1018,9 +1018,9 @@ namespace WindowsFormsApp1
 
         private void ReadModbus_write_IP()
         {
-            int count = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            if (IP_READ_FALG == false)
+            int count = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            if (IP_READ_FLAG == false)
             {
                 Msg.AppendText("no response\r\n");
             }

@@ -35,8 +35,8 @@ namespace WindowsFormsApp1
         string at_exat = "AT+EXAT\r\n";
         byte[] redate = new byte[4096];     //收到的数据
         byte[] redate_O = new byte[1024];
-        bool IP_READ_FALG = false;
-        int IP_READ_FALG_len = 0;
+        bool IP_READ_FLAG = false;
+        int IP_READ_FLAG_len = 0;
         int timerflag = 0;
         int run_tick = 0;
         int DEF_SLEEPTIME = 50;     //唤醒等待(ms)
@@ -60,7 +60,7 @@ namespace WindowsFormsApp1
         public static string[] fast_mode = new string[2];
         public static string[] device_cmd = new string[2];
         public static int[] multi_item = new int[256];
-        public static int miltitime = 0;
+        public static int multitime = 0;
 
         [DllImport("user32.dll")]
         static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
@@ -81,8 +81,8 @@ namespace WindowsFormsApp1
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             int reclen = serialPort1.Read(redate_O, 0, Math.Min(serialPort1.BytesToRead, redate_O.Length));
-            Array.ConstrainedCopy(redate_O, 0, redate, IP_READ_FALG_len, reclen);
-            IP_READ_FALG_len += reclen;
+            Array.ConstrainedCopy(redate_O, 0, redate, IP_READ_FLAG_len, reclen);
+            IP_READ_FLAG_len += reclen;
             timerflag = 2;
         }
 
@@ -111,7 +111,7 @@ namespace WindowsFormsApp1
             {
                 serialPort1.DiscardInBuffer();
             }
-            IP_READ_FALG_len = 0;
+            IP_READ_FLAG_len = 0;
         }
 
         /// <summary>
@@ -189,8 +189,8 @@ namespace WindowsFormsApp1
         private void Node_Shortaddr_Bt_Click(object sender, EventArgs e)
         {
             byte[] addr = datapro.HexStringToBinary(Node_InAddr_Text.Text);
-            CMD_TYPE_ZD0_REQ zdo = addr.Length == 2 ? CMD_TYPE_ZD0_REQ.ZDO_IEEE_ADDR_REQ : CMD_TYPE_ZD0_REQ.ZDO_NWK_ADDR_REQ;
-            SendFrame(CMD_TYPE.TYPE_ZD0_REQ, (byte)zdo, addr);
+            CMD_TYPE_ZDO_REQ zdo = addr.Length == 2 ? CMD_TYPE_ZDO_REQ.ZDO_IEEE_ADDR_REQ : CMD_TYPE_ZDO_REQ.ZDO_NWK_ADDR_REQ;
+            SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)zdo, addr);
         }
 
         /// <summary>
@@ -207,17 +207,17 @@ namespace WindowsFormsApp1
 
         private void Read_Con_Bt_Click(object sender, EventArgs e)
         {
-            SendFrame(CMD_TYPE.TYPE_ZD0_REQ, (byte)CMD_TYPE_ZD0_REQ.ZDO_MGMT_BIND_REQ, datapro.HexStringToBinary(Addr_Target_Text.Text));
+            SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)CMD_TYPE_ZDO_REQ.ZDO_MGMT_BIND_REQ, datapro.HexStringToBinary(Addr_Target_Text.Text));
         }
 
         private void Set_Con_Bt_Click(object sender, EventArgs e)
         {
-            SendFrame(CMD_TYPE.TYPE_ZD0_REQ, (byte)CMD_TYPE_ZD0_REQ.ZDO_BIND_REQ, Con_Data());
+            SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)CMD_TYPE_ZDO_REQ.ZDO_BIND_REQ, Con_Data());
         }
 
         private void Auto_Con_Bt_Click(object sender, EventArgs e)
         {
-            SendFrame(CMD_TYPE.TYPE_ZD0_REQ, (byte)CMD_TYPE_ZD0_REQ.ZDO_UNBIND_REQ, Con_Data());
+            SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)CMD_TYPE_ZDO_REQ.ZDO_UNBIND_REQ, Con_Data());
         }
 
         private void RE_DEVICE_INF_Click(object sender, EventArgs e)
@@ -243,7 +243,7 @@ namespace WindowsFormsApp1
         private void Del_node_Bt_Click(object sender, EventArgs e)
         {
             Del_node_flag = true;
-            SendFrame(CMD_TYPE.TYPE_ZD0_REQ, (byte)CMD_TYPE_ZD0_REQ.ZDO_MGMT_LEAVE_REQ, datapro.HexStringToBinary(Del_node_Text.Text));
+            SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)CMD_TYPE_ZDO_REQ.ZDO_MGMT_LEAVE_REQ, datapro.HexStringToBinary(Del_node_Text.Text));
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace WindowsFormsApp1
             switch (Com_Mode_Com.Items.IndexOf(Com_Mode_Com.Text))
             {
                 case 0: zcl = CMD_TYPE_ZCL_SEND.ZCL_READ_ATTR_REQ; break;
-                case 1: zcl = CMD_TYPE_ZCL_SEND.ZCL_WRTIE_ATTR_REQ; break;
+                case 1: zcl = CMD_TYPE_ZCL_SEND.ZCL_WRITE_ATTR_REQ; break;
                 case 2: zcl = CMD_TYPE_ZCL_SEND.ZCL_CMD; break;
                 default: return;
             }
@@ -270,7 +270,7 @@ namespace WindowsFormsApp1
             data.Add((byte)Ask_Com.Items.IndexOf(Ask_Com.Text));
             data.AddRange(datapro.HexStringToBinary(AttrNum_Text.Text));
             data.AddRange(datapro.HexStringToBinary(Attr_List_ID_TXET.Text) ?? new byte[0]);
-            if (zcl == CMD_TYPE_ZCL_SEND.ZCL_WRTIE_ATTR_REQ)
+            if (zcl == CMD_TYPE_ZCL_SEND.ZCL_WRITE_ATTR_REQ)
             {
                 data.AddRange(datapro.HexStringToBinary(data_type_txet.Text));
                 data.AddRange(datapro.HexStringToBinary(ATTR_DATA_TEXT.Text));
@@ -317,7 +317,7 @@ namespace WindowsFormsApp1
 
         /// <summary>
         /// B_Deviceevent: device list retransmission, or the Device Cmd command sent to each
-        /// selected device, miltitime ms apart.
+        /// selected device, multitime ms apart.
         /// </summary>
         private void device_cmd_void()
         {
@@ -333,7 +333,7 @@ namespace WindowsFormsApp1
                     device_net_in_list_count = multi_item[i];
                     device_inf_void();
                     Senddate_Bt_Click(Senddate_Bt, EventArgs.Empty);
-                    Delay(miltitime);
+                    Delay(multitime);
                 }
             }
         }

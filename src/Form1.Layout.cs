@@ -530,7 +530,7 @@ namespace WindowsFormsApp1
 
         private bool DEVTYPE_CONN()
         {
-            string[] open_uart_fpr_cn = {
+            string[] open_uart_failed = {
                 "Serial Open Failed！！！",
                 "串口打开失败！！！"
             };
@@ -633,7 +633,7 @@ namespace WindowsFormsApp1
                     //出错则关闭串口，提醒出错信息
                     Uart_Bt.Text = "打开串口";
                     serialPort1.Close();
-                    MessageBox.Show(ex.Message + open_uart_fpr_cn[1]);
+                    MessageBox.Show(ex.Message + open_uart_failed[1]);
                     return false;
                 }
             }
@@ -737,7 +737,7 @@ namespace WindowsFormsApp1
                     //出错则关闭串口，提醒出错信息
                     Uart_Bt.Text = "Open Uart";
                     serialPort1.Close();
-                    MessageBox.Show(ex.Message + open_uart_fpr_cn[0]);
+                    MessageBox.Show(ex.Message + open_uart_failed[0]);
                     return false;
                 }
             }
@@ -800,14 +800,14 @@ namespace WindowsFormsApp1
             count = workSocket.EndReceive(ar);
             if (count > 0)
             {
-                IP_READ_FALG = true;
+                IP_READ_FLAG = true;
                 Thread.Sleep(10);
                 int tab = (int)this.Invoke(new Func<int>(() => tabControl.SelectedIndex));
                 if (tab == 2 || tab == 1 || tab == 3)
                 {
-                    byte[] temp731 = new byte[count];
-                    Array.Copy(redate, temp731, count);
-                    this.Invoke(new READDATE(Readbuffer), new object[] { temp731 });
+                    byte[] readdat = new byte[count];
+                    Array.Copy(redate, readdat, count);
+                    this.Invoke(new READDATE(Readbuffer), new object[] { readdat });
                 }
                 socketClient.BeginReceive(redate, 0, redate.Length, SocketFlags.None, new AsyncCallback(TCP_REC_CB), state);
             }
@@ -835,8 +835,8 @@ namespace WindowsFormsApp1
                     int reclen = socketClient.Receive(redate_O);
                     if (reclen > 0)
                     {
-                        Array.ConstrainedCopy(redate_O, 0, redate, IP_READ_FALG_len, reclen);
-                        IP_READ_FALG_len += reclen;
+                        Array.ConstrainedCopy(redate_O, 0, redate, IP_READ_FLAG_len, reclen);
+                        IP_READ_FLAG_len += reclen;
                         timerflag = 2;
                     }
                     else throw new SocketException((int)SocketError.Disconnecting);

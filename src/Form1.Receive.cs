@@ -57,17 +57,17 @@ namespace WindowsFormsApp1
             }
             if (timerflag >= 4)
             {
-                // Only the first IP_READ_FALG_len bytes of redate are passed on, copied so the
+                // Only the first IP_READ_FLAG_len bytes of redate are passed on, copied so the
                 // buffer can be refilled once the length is reset.
-                byte[] readdat = new byte[IP_READ_FALG_len];
-                Array.Copy(redate, readdat, IP_READ_FALG_len);
+                byte[] readdat = new byte[IP_READ_FLAG_len];
+                Array.Copy(redate, readdat, IP_READ_FLAG_len);
                 this.Invoke(new READDATE(Readbuffer), readdat);
                 // Clearing the length discards the buffered bytes, so the next reception starts at
                 // offset 0.
-                IP_READ_FALG_len = 0;
+                IP_READ_FLAG_len = 0;
                 // Raw dump of each flushed buffer; rec_flag is set only by the hidden double-click
                 // sequence on the baud label.
-                if (rec_flag) Msg.AppendText("rec_flag" + ": " + datapro.ArrToStr1(readdat).ToUpper() + "\r\n");
+                if (rec_flag) Msg.AppendText("rec_flag" + ": " + datapro.ArrToStr(readdat).ToUpper() + "\r\n");
                 timerflag = 0;
             }
         }
@@ -88,23 +88,23 @@ namespace WindowsFormsApp1
                 {
                     if (readdate[i] == 0x55)
                     {
-                        int freamlen = readdate[1 + i] + 2;
+                        int framelen = readdate[1 + i] + 2;
                         // A length byte below 2 would leave no room for a checked byte, and a
                         // declared length that runs past the buffer cannot be checked, so such a
                         // header is treated as noise.
-                        if (freamlen > 3 && i + freamlen <= readdate.Length)
+                        if (framelen > 3 && i + framelen <= readdate.Length)
                         {
-                            byte[] check = new byte[freamlen - 3]; 
-                            for (int j = 0; j < freamlen - 3; j++)
+                            byte[] check = new byte[framelen - 3]; 
+                            for (int j = 0; j < framelen - 3; j++)
                             {
                                 check[j] = readdate[i + 2 + j];
                             }
-                            if (datapro.Get_CheckXor(check) == readdate[i + freamlen - 1])
+                            if (datapro.Get_CheckXor(check) == readdate[i + framelen - 1])
                             {
-                                byte[] sendyBuffer = readdate.Skip(i).Take(freamlen).ToArray();
+                                byte[] frame = readdate.Skip(i).Take(framelen).ToArray();
 
-                                this.Invoke(new READDATE(Readdate), sendyBuffer);
-                                i += freamlen;
+                                this.Invoke(new READDATE(Readdate), frame);
+                                i += framelen;
                             }
                             else i++;
                         }
@@ -211,7 +211,7 @@ namespace WindowsFormsApp1
                         case 6: // 设置信道
                             if (readdate[4] == 0x00)
                             {
-                                channalread(readdate);
+                                channelread(readdate);
                                 Msg.AppendText("set channal succeeded" + "\r\n");
                             }
                             else
@@ -236,7 +236,7 @@ namespace WindowsFormsApp1
                                 Msg.AppendText("Back group success" + "\r\n");
                                 // The buffer is cleared before re-querying so that the group list
                                 // reply starts from an empty buffer.
-                                IP_READ_FALG_len = 0;
+                                IP_READ_FLAG_len = 0;
                                 // After a group change the group list is queried again so the
                                 // display follows the module.
                                 QueGro_Bt.PerformClick();
@@ -254,7 +254,7 @@ namespace WindowsFormsApp1
                             if (readdate[4] == 0x00)
                             {
                                 Msg.AppendText("Add group success" + "\r\n");
-                                IP_READ_FALG_len = 0;
+                                IP_READ_FLAG_len = 0;
                                 QueGro_Bt.PerformClick();
                             }
                             else
@@ -290,7 +290,7 @@ namespace WindowsFormsApp1
                                         byte[] ip_buff = new byte[2];
                                         ip_buff[0] = readdate[5];
                                         ip_buff[1] = readdate[6];
-                                        Target_Addr_Text.Text = datapro.ArrToStr1(ip_buff);
+                                        Target_Addr_Text.Text = datapro.ArrToStr(ip_buff);
                                         Msg.AppendText("read short addr succeed" + "\r\n");
                                     }
                                     else
@@ -303,7 +303,7 @@ namespace WindowsFormsApp1
                                     {
                                         byte[] flag = new byte[1];
                                         flag[0] = readdate[5];
-                                        Short_EP_Text.Text = datapro.ArrToStr1(flag);
+                                        Short_EP_Text.Text = datapro.ArrToStr(flag);
                                         Msg.AppendText("read port succeed" + "\r\n");
                                     }
                                     else
@@ -343,7 +343,7 @@ namespace WindowsFormsApp1
                                     {
                                         byte[] ip_buff = new byte[1];
                                         ip_buff[0] = readdate[5];
-                                        Modbus_Text.Text = datapro.ArrToStr1(ip_buff);
+                                        Modbus_Text.Text = datapro.ArrToStr(ip_buff);
                                         Msg.AppendText("read modbus_id succeed" + "\r\n");
                                     }
                                     else

@@ -60,17 +60,17 @@ namespace WindowsFormsApp1
                     byte[] addrBuf = new byte[1];
                     addrBuf[0] = readdate[5];
                     // Column 1 is the hex of the row index prefixed with "00 ".
-                    device_addr_list[readdate[5], 1] = "00 " + datapro.ArrToStr1(addrBuf).ToUpper(); //设备长地址的低八位
+                    device_addr_list[readdate[5], 1] = "00 " + datapro.ArrToStr(addrBuf).ToUpper(); //设备长地址的低八位
                     byte[] signalBuf = new byte[2];
                     signalBuf[0] = readdate[7];
                     signalBuf[1] = readdate[8];
-                    device_addr_list[readdate[5], 2] = datapro.ArrToStr1(signalBuf).ToUpper();          //信息强度
+                    device_addr_list[readdate[5], 2] = datapro.ArrToStr(signalBuf).ToUpper();          //信息强度
                     byte[] endBuf = new byte[8];
                     for (int i = 9; i < 17; i++)
                     {
                         endBuf[i - 9] = readdate[i];
                     }
-                    device_addr_list[readdate[5], 3] = datapro.ArrToStr1(endBuf).ToUpper();             //设备长地址
+                    device_addr_list[readdate[5], 3] = datapro.ArrToStr(endBuf).ToUpper();             //设备长地址
                 }
                 else if (readdate[4] == 0xff || readdate[4] == 0x02)   //如果没有数据
                 {
@@ -110,7 +110,7 @@ namespace WindowsFormsApp1
                             // The short address is taken from bytes 4..5.
                             signalBuf[i] = readdate[i + 4];
                         }
-                        signalBuf_str = datapro.ArrToStr1(signalBuf);
+                        signalBuf_str = datapro.ArrToStr(signalBuf);
                         signalBuf_str = signalBuf_str.ToUpper();
                         Node_OutAddr_Text.Text = signalBuf_str;
                         Msg.AppendText("read succeed\r\n");
@@ -124,7 +124,7 @@ namespace WindowsFormsApp1
                             // The long address is taken from bytes 8..15, not from byte 4.
                             signalBuf[i] = readdate[i + 8];
                         }
-                        signalBuf_str = datapro.ArrToStr1(signalBuf);
+                        signalBuf_str = datapro.ArrToStr(signalBuf);
                         signalBuf_str = signalBuf_str.ToUpper();
                         Node_OutAddr_Text.Text = signalBuf_str;
                         Msg.AppendText("read succeed\r\n");
@@ -216,13 +216,13 @@ namespace WindowsFormsApp1
                             Output_clusterBuf[i] = readdate[i + 22 + readdate[21] * 2 + 1];
                         }
                         string[] netBuf = new string[6];
-                        netBuf[0] = datapro.ArrToStr1(deviceBuf).ToUpper();
-                        netBuf[1] = datapro.ArrToStr1(shortBuf).ToUpper();
-                        netBuf[2] = datapro.ArrToStr1(epBuf).ToUpper();
-                        netBuf[3] = datapro.ArrToStr1(clusterBuf).ToUpper();
-                        netBuf[4] = datapro.ArrToStr1(Input_clusterBuf).ToUpper();
-                        netBuf[5] = datapro.ArrToStr1(Output_clusterBuf).ToUpper();
-                        // This match relies on ArrToStr1 rendering two bytes as spaced hex with a
+                        netBuf[0] = datapro.ArrToStr(deviceBuf).ToUpper();
+                        netBuf[1] = datapro.ArrToStr(shortBuf).ToUpper();
+                        netBuf[2] = datapro.ArrToStr(epBuf).ToUpper();
+                        netBuf[3] = datapro.ArrToStr(clusterBuf).ToUpper();
+                        netBuf[4] = datapro.ArrToStr(Input_clusterBuf).ToUpper();
+                        netBuf[5] = datapro.ArrToStr(Output_clusterBuf).ToUpper();
+                        // This match relies on ArrToStr rendering two bytes as spaced hex with a
                         // trailing space, as in "04 01 ".
                         if (netBuf[3] == "04 01 ")  //bgm或者阿里涂鸦或者DDT
                         {
@@ -309,7 +309,7 @@ namespace WindowsFormsApp1
                                 }
                             }
                         }
-                        Msg.AppendText(datapro.ArrToStr1(deviceBuf).ToUpper() + "off-network\r\n");
+                        Msg.AppendText(datapro.ArrToStr(deviceBuf).ToUpper() + "off-network\r\n");
                         // Any offline notice clears Del_node_flag, whichever device it names.
                         if(Del_node_flag == true)
                         {
@@ -322,15 +322,15 @@ namespace WindowsFormsApp1
                         // a truncated frame prints a shorter address.
                         byte[] deviceBuf = readdate.Skip(4).Take(8).ToArray();    //设备长地址
                         byte[] keepshortBuf = readdate.Skip(12).Take(2).ToArray();
-                        Msg.AppendText(datapro.ArrToStr1(deviceBuf).ToUpper() + "net in\r\n");
-                        ZCL_Msg.AppendText("Device:" + datapro.ArrToStr1(deviceBuf).ToUpper() + "net in\r\n" + "short addr:" + datapro.ArrToStr1(keepshortBuf).ToUpper() + "\r\n");
+                        Msg.AppendText(datapro.ArrToStr(deviceBuf).ToUpper() + "net in\r\n");
+                        ZCL_Msg.AppendText("Device:" + datapro.ArrToStr(deviceBuf).ToUpper() + "net in\r\n" + "short addr:" + datapro.ArrToStr(keepshortBuf).ToUpper() + "\r\n");
                     }
                 }
                 else if(readdate[2] == 0x82)        //ZCL数据的回应
                 {
                     // The whole frame is logged before the length check, so short frames still
                     // show up here.
-                    Msg.AppendText("ZCL received：" + datapro.ArrToStr1(readdate).ToUpper() + "\r\n");
+                    Msg.AppendText("ZCL received：" + datapro.ArrToStr(readdate).ToUpper() + "\r\n");
                     if (readdate.Length < 16)
                     {
                         return;
@@ -388,8 +388,8 @@ namespace WindowsFormsApp1
                                     {
                                         // The four value bytes are little-endian. Example: 80 25
                                         // 00 00 gives 0x2580 = 9600.
-                                        int buadBuf = ZCL_Id[7] << 24 | ZCL_Id[6] << 16 | ZCL_Id[5] << 8 | ZCL_Id[4];
-                                        ZCL_Msg.AppendText("baud:" + Convert.ToString(buadBuf) + "\r\n");
+                                        int baudBuf = ZCL_Id[7] << 24 | ZCL_Id[6] << 16 | ZCL_Id[5] << 8 | ZCL_Id[4];
+                                        ZCL_Msg.AppendText("baud:" + Convert.ToString(baudBuf) + "\r\n");
                                         ZCL_Msg.AppendText("type: uint32\r\n");
                                     }
                                     break;
@@ -399,7 +399,7 @@ namespace WindowsFormsApp1
                                         byte[] ShortBuf = new byte[2];
                                         ShortBuf[0] = ZCL_Id[4];
                                         ShortBuf[1] = ZCL_Id[5];
-                                        ZCL_Msg.AppendText("short addr:" + datapro.ArrToStr1(ShortBuf) + "\r\n");
+                                        ZCL_Msg.AppendText("short addr:" + datapro.ArrToStr(ShortBuf) + "\r\n");
                                         ZCL_Msg.AppendText("type: uint16\r\n");
                                     }
                                     break;
@@ -408,7 +408,7 @@ namespace WindowsFormsApp1
                                     {
                                         byte[] portBuf = new byte[1];
                                         portBuf[0] = ZCL_Id[4];
-                                        ZCL_Msg.AppendText("port:" + datapro.ArrToStr1(portBuf) + "\r\n");
+                                        ZCL_Msg.AppendText("port:" + datapro.ArrToStr(portBuf) + "\r\n");
                                         ZCL_Msg.AppendText("type: uint8\r\n");
                                     }
                                     break;
@@ -459,7 +459,7 @@ namespace WindowsFormsApp1
                                     {
                                         byte[] modbus_idBuf = new byte[1];
                                         modbus_idBuf[0] = ZCL_Id[4];
-                                        ZCL_Msg.AppendText("Modbus_ID:" + datapro.ArrToStr1(modbus_idBuf) + "\r\n");
+                                        ZCL_Msg.AppendText("Modbus_ID:" + datapro.ArrToStr(modbus_idBuf) + "\r\n");
                                         ZCL_Msg.AppendText("type: uint8\r\n");
                                     }
                                     break;
@@ -486,15 +486,15 @@ namespace WindowsFormsApp1
                                 byte[] Group_addBuf = readdate.Skip(17).Take(2).ToArray();
                                 if (readdate[16] == 0x00)
                                 {
-                                    ZCL_Msg.AppendText(datapro.ArrToStr1(Group_addBuf) + "Add group successed\r\n");
+                                    ZCL_Msg.AppendText(datapro.ArrToStr(Group_addBuf) + "Add group successed\r\n");
                                 }
                                 else if (readdate[16] == 0x8A)
                                 {
-                                    ZCL_Msg.AppendText(datapro.ArrToStr1(Group_addBuf) + "Add already\r\n");
+                                    ZCL_Msg.AppendText(datapro.ArrToStr(Group_addBuf) + "Add already\r\n");
                                 }
                                 else
                                 {
-                                    ZCL_Msg.AppendText(datapro.ArrToStr1(Group_addBuf) + "Add error\r\n");
+                                    ZCL_Msg.AppendText(datapro.ArrToStr(Group_addBuf) + "Add error\r\n");
                                 }
                                 break;
                             case 0x02:
@@ -504,7 +504,7 @@ namespace WindowsFormsApp1
                                 if (i != 0)
                                 {
                                     byte[] GroupSum = readdate.Skip(18).Take(2 * i).ToArray();
-                                    ZCL_Msg.AppendText("group:" + datapro.ArrToStr1(GroupSum) + "\r\n");
+                                    ZCL_Msg.AppendText("group:" + datapro.ArrToStr(GroupSum) + "\r\n");
                                 }
                                 else
                                 {
@@ -515,11 +515,11 @@ namespace WindowsFormsApp1
                                 byte[] Group_delBuf = readdate.Skip(17).Take(2).ToArray(); ;
                                 if (readdate[16] == 0x00)
                                 {
-                                    ZCL_Msg.AppendText(datapro.ArrToStr1(Group_delBuf) + "Del group successed\r\n");
+                                    ZCL_Msg.AppendText(datapro.ArrToStr(Group_delBuf) + "Del group successed\r\n");
                                 }
                                 else
                                 {
-                                    ZCL_Msg.AppendText(datapro.ArrToStr1(Group_delBuf) + "Del error\r\n");
+                                    ZCL_Msg.AppendText(datapro.ArrToStr(Group_delBuf) + "Del error\r\n");
                                 }
                                 break;
                             default: break;
@@ -620,7 +620,7 @@ namespace WindowsFormsApp1
                     {
                         if (readdate[4] == 0x00)
                         {
-                            channalread(readdate);
+                            channelread(readdate);
                             Msg.AppendText("set channal succeeded\r\n");
                         }
                         else
@@ -648,7 +648,7 @@ namespace WindowsFormsApp1
                             // After a successful group change the counter is reset and the group
                             // query is run again through the query button's Click handler, so the
                             // shown list follows the change.
-                            IP_READ_FALG_len = 0;
+                            IP_READ_FLAG_len = 0;
                             QueGro_Bt.PerformClick();
                         }
                         else if(readdate[4] == 0x01)
@@ -665,7 +665,7 @@ namespace WindowsFormsApp1
                         if (readdate[4] == 0x00)
                         {
                             Msg.AppendText("Add group success\r\n");
-                            IP_READ_FALG_len = 0;
+                            IP_READ_FLAG_len = 0;
                             QueGro_Bt.PerformClick();
                         }
                         else
@@ -697,7 +697,7 @@ namespace WindowsFormsApp1
                                     byte[] signalBuf = new byte[2];
                                     signalBuf[0] = readdate[5];
                                     signalBuf[1] = readdate[6];
-                                    Target_Addr_Text.Text = datapro.ArrToStr1(signalBuf);
+                                    Target_Addr_Text.Text = datapro.ArrToStr(signalBuf);
                                     Msg.AppendText("read short addr succeed\r\n");
                                 }
                                 else
@@ -710,7 +710,7 @@ namespace WindowsFormsApp1
                                 {
                                     byte[] signalBuf = new byte[1];
                                     signalBuf[0] = readdate[5];
-                                    Short_EP_Text.Text = datapro.ArrToStr1(signalBuf);
+                                    Short_EP_Text.Text = datapro.ArrToStr(signalBuf);
                                     Msg.AppendText("read port succeed\r\n");
                                 }
                                 else
@@ -750,7 +750,7 @@ namespace WindowsFormsApp1
                                 {
                                     byte[] signalBuf = new byte[1];
                                     signalBuf[0] = readdate[5];
-                                    Modbus_Text.Text = datapro.ArrToStr1(signalBuf);
+                                    Modbus_Text.Text = datapro.ArrToStr(signalBuf);
                                     Msg.AppendText("read modbus_id succeed\r\n");
                                 }
                                 else
@@ -929,7 +929,7 @@ namespace WindowsFormsApp1
                 serialPort1.Read(readBuffer, 0, len);
                 if (readBuffer.Length >= 5 && readBuffer[0] == 0x55 && readBuffer[2] == 0x00 && readBuffer[3] == 0x06 && readBuffer[4] == 0x00)
                 {
-                    channalread(readBuffer);
+                    channelread(readBuffer);
                     Msg.AppendText("set channal succeeded\r\n");
                 }
                 else
@@ -944,16 +944,16 @@ namespace WindowsFormsApp1
         }
         private void button6_read_IP()
         {
-            // IP_READ_FALG_len is cleared before the reply is checked, whatever the outcome.
-            int flag_z = IP_READ_FALG_len;
-            IP_READ_FALG_len = 0;
-            // IP_READ_FALG decides whether a reply arrived at all. The frame itself is read from
+            // IP_READ_FLAG_len is cleared before the reply is checked, whatever the outcome.
+            int flag_z = IP_READ_FLAG_len;
+            IP_READ_FLAG_len = 0;
+            // IP_READ_FLAG decides whether a reply arrived at all. The frame itself is read from
             // redate.
-            if(IP_READ_FALG)
+            if(IP_READ_FLAG)
             {
                 if (redate[0] == 0x55 && redate[2] == 0x00 && redate[3] == 0x06 && redate[4] == 0x00)
                 {
-                    channalread(redate);
+                    channelread(redate);
                     Msg.AppendText("set channal succeeded\r\n");
                 }
                 else

@@ -9,7 +9,7 @@ namespace WindowsFormsApp1
         public enum CMD_TYPE
         {
             TYPE_CFG = 0,
-            TYPE_ZD0_REQ = 1,
+            TYPE_ZDO_REQ = 1,
             TYPE_ZCL_SEND = 2,
             /// <summary>
             /// Values from 128 up have the high bit set. 128 to 130 are incoming types, and 143 is
@@ -40,7 +40,7 @@ namespace WindowsFormsApp1
         public enum CMD_TYPE_ZCL_IND
         {
             ZCL_READ_ATTR_RSP = 0x00,   /* 读属性响应 */
-            ZCL_WRTIE_ATTR_RSP = 0x01,   /* 写属性响应 */
+            ZCL_WRITE_ATTR_RSP = 0x01,   /* 写属性响应 */
             ZCL_READ_REPORT_RSP = 0x02,   /* 读取报告配置响应 */
             ZCL_WRITE_REPORT_RSP = 0x03,/* 设置报告配置响应 */
             ZCL_DISC_ATTR_RSP = 0x04,   /* 查找属性响应 */
@@ -82,7 +82,7 @@ namespace WindowsFormsApp1
         public enum CMD_TYPE_ZCL_SEND
         {
             ZCL_READ_ATTR_REQ = 0x00,   /* 读属性 */
-            ZCL_WRTIE_ATTR_REQ = 0x01,   /* 写属性 */
+            ZCL_WRITE_ATTR_REQ = 0x01,   /* 写属性 */
             ZCL_READ_REPORT_REQ = 0x02,   /* 读取报告配置 */
             ZCL_WRITE_REPORT_REQ = 0x03,/* 设置报告配置 */
             ZCL_DISC_ATTR_REQ = 0x04,   /* 查找属性 */
@@ -92,7 +92,7 @@ namespace WindowsFormsApp1
 
             ZCL_CMD = 0x0F,   /* 命令 */
         };
-        public enum CMD_TYPE_ZD0_REQ
+        public enum CMD_TYPE_ZDO_REQ
         {
             ZDO_NWK_ADDR_REQ = 0x00,
             ZDO_IEEE_ADDR_REQ = 0x01,

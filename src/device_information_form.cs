@@ -149,7 +149,7 @@ namespace WindowsFormsApp1
             Form1.device_cmd[0] = "批发";
             Form1.device_cmd[1] = ii.ToString();
             // The interval is in milliseconds. If the text is not a whole number, it is 0 ms.
-            int.TryParse(Muilt_time_txt.Text, out Form1.miltitime);
+            int.TryParse(Muilt_time_txt.Text, out Form1.multitime);
             B_Deviceevent();
         }
     }
