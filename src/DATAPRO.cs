@@ -25,16 +25,14 @@ namespace WindowsFormsApp1
                 data[1] = b;       //b=数据长度   
                
                 c.CopyTo(data, 2);
-                byte[] dat = dateAdd(data);
-                return dat;
+                return dateAdd(data);
             }
             else
             {
                 byte[] data1 = new byte[2];
                 data1[0] = a;       //a=命令类型
                 data1[1] = b;       //b=数据长度   
-                byte[] dat1 = dateAdd(data1);
-                return dat1;
+                return dateAdd(data1);
             }
 
         }

@@ -119,7 +119,6 @@ namespace WindowsFormsApp1
             Ch_List.SelectedItems.Clear();
             if (messagelen != 0)
             {
-                byte[] does = new byte[messagelen];
                 for (int i = 0; i < messagelen; i++)
                 {
                     // A channel byte minus 11 is the list index, so channel 11 maps to row 0 and
@@ -206,17 +205,17 @@ namespace WindowsFormsApp1
 
 
                 byte[] temp0 = new byte[1];
-                temp0[0] = (byte)buffer[14];
+                temp0[0] = buffer[14];
                 Ch_Com.Text = datapro.ArrToStr(temp0).ToUpper();
 
                 byte[] temp1 = new byte[2];
-                temp1[0] = (byte)buffer[15];
-                temp1[1] = (byte)buffer[16];
+                temp1[0] = buffer[15];
+                temp1[1] = buffer[16];
                 Pan_Text.Text = datapro.ArrToStr(temp1);
 
                 byte[] temp2 = new byte[2];
-                temp2[0] = (byte)buffer[17];
-                temp2[1] = (byte)buffer[18];
+                temp2[0] = buffer[17];
+                temp2[1] = buffer[18];
                 Short_Text.Text = datapro.ArrToStr(temp2);
 
                 byte[] temp3 = new byte[8];
@@ -330,7 +329,6 @@ namespace WindowsFormsApp1
         private void Cmd_Bt_read_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -408,7 +406,6 @@ namespace WindowsFormsApp1
         private void Trans_Bt_read_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -560,7 +557,6 @@ namespace WindowsFormsApp1
         private void Clear_Bt_read_write_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -731,7 +727,6 @@ namespace WindowsFormsApp1
         private void Restore_Bt_read_write_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -919,7 +914,6 @@ namespace WindowsFormsApp1
         private void Write_Bt_Read_Soft_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
 
                 if (IP_READ_FLAG == true)
@@ -966,7 +960,6 @@ namespace WindowsFormsApp1
         private void Write_Bt_read_PANID_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -1014,7 +1007,6 @@ namespace WindowsFormsApp1
         private void Write_Bt_read_DevType_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -1228,7 +1220,6 @@ namespace WindowsFormsApp1
         private void Close_Net_Bt_read_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
                 if (IP_READ_FLAG == true)
                 {
@@ -1351,7 +1342,6 @@ namespace WindowsFormsApp1
         private void QueGro_Bt_read_IP()
         {
             {
-                int i = IP_READ_FLAG_len;
                 IP_READ_FLAG_len = 0;
 
                 if (IP_READ_FLAG == true)

@@ -14,7 +14,6 @@ namespace WindowsFormsApp1
         /// </summary>
         private void AddGro_Bt_read_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -69,7 +68,6 @@ namespace WindowsFormsApp1
         /// </summary>
         private void AddGro_Bt_read_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -150,7 +148,6 @@ namespace WindowsFormsApp1
         /// </summary>
         private void ReturnGro_Bt_Del_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -204,7 +201,6 @@ namespace WindowsFormsApp1
         /// </summary>
         private void ReturnGro_Bt_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -302,7 +298,6 @@ namespace WindowsFormsApp1
         /// </summary>
         private void ReadSetBaud_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -344,7 +339,6 @@ namespace WindowsFormsApp1
 
         private void ReadSetBaud_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -373,7 +367,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_READ_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.Baud;
                 byte[] data = new byte[3];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 byte[] txData = datapro.cmdAdd((byte)cmd_type, (byte)cmd_type_cfg, data);
@@ -389,7 +383,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_WRITE_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.Baud;
                 byte[] data = new byte[7];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 // Convert.ToInt32 throws FormatException on text that is not a decimal integer,
@@ -491,7 +485,6 @@ namespace WindowsFormsApp1
 
         private void ReadSetshortaddr_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -514,7 +507,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_READ_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.targetAddr;
                 byte[] data = new byte[3];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 byte[] txData = datapro.cmdAdd((byte)cmd_type, (byte)cmd_type_cfg, data);
@@ -530,7 +523,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_WRITE_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.targetAddr;
                 byte[] data = new byte[5];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 // The address text must parse to at least two bytes.
@@ -573,7 +566,6 @@ namespace WindowsFormsApp1
 
         private void ReadSetEP_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -615,7 +607,6 @@ namespace WindowsFormsApp1
 
         private void ReadSetEP_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -638,7 +629,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_READ_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.targetEP;
                 byte[] data = new byte[3];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 byte[] txData = datapro.cmdAdd((byte)cmd_type, (byte)cmd_type_cfg, data);
@@ -654,7 +645,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_WRITE_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.targetEP;
                 byte[] data = new byte[4];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 // Only the first byte parsed from the hex text is sent, and any further bytes are
@@ -697,7 +688,6 @@ namespace WindowsFormsApp1
         }
         private void ReadSetPowermode_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -737,7 +727,6 @@ namespace WindowsFormsApp1
 
         private void ReadSetPowermode_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -838,7 +827,6 @@ namespace WindowsFormsApp1
         }
         private void ReadSetLP_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -892,7 +880,6 @@ namespace WindowsFormsApp1
 
         private void ReadSetLP_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -915,7 +902,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_READ_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.LP_Level;
                 byte[] data = new byte[3];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 byte[] txData = datapro.cmdAdd((byte)cmd_type, (byte)cmd_type_cfg, data);
@@ -931,7 +918,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_WRITE_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.LP_Level;
                 byte[] data = new byte[4];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 // The selected index is sent as the level byte. It must keep matching the 0 to 3
@@ -975,7 +962,6 @@ namespace WindowsFormsApp1
 
         private void ReadModbus_read_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -1018,7 +1004,6 @@ namespace WindowsFormsApp1
 
         private void ReadModbus_write_IP()
         {
-            int count = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             if (IP_READ_FLAG == false)
             {
@@ -1041,7 +1026,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_READ_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.Modbus_IP;
                 byte[] data = new byte[3];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 byte[] txData = datapro.cmdAdd((byte)cmd_type, (byte)cmd_type_cfg, data);
@@ -1057,7 +1042,7 @@ namespace WindowsFormsApp1
                 cmd_type_cfg = cmd_date.CMD_TYPE_CFG.CFG_WRITE_ATTR;
                 ebytetranscmd_server = ebytecmd.EBYTETRANSCMD_SERVER.Modbus_IP;
                 byte[] data = new byte[4];
-                data[0] = (byte)this.COM_ID;
+                data[0] = this.COM_ID;
                 data[2] = 0x00;
                 data[1] = (byte)ebytetranscmd_server;
                 // As with the port, only the first parsed byte is sent.

@@ -795,9 +795,7 @@ namespace WindowsFormsApp1
         {
             StateObject state = (StateObject)ar.AsyncState;
             Socket workSocket = state.workSocket;
-            int count = 0;
-
-            count = workSocket.EndReceive(ar);
+            int count = workSocket.EndReceive(ar);
             if (count > 0)
             {
                 IP_READ_FLAG = true;

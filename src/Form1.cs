@@ -415,7 +415,6 @@ namespace WindowsFormsApp1
                                 case 0x0003:
                                     if (ZCL_Id.Length >= 5)
                                     {
-                                        byte[] sendmodeBuf = new byte[1];
                                         // Values other than 0 and 1 print no mode line, but the
                                         // type line is still printed.
                                         switch (ZCL_Id[4])
@@ -433,7 +432,6 @@ namespace WindowsFormsApp1
                                 case 0x0004:
                                     if (ZCL_Id.Length >= 5)
                                     {
-                                        byte[] LP_levelBuf = new byte[1];
                                         // Only codes 0..3 have a text; any other code prints just
                                         // the type line.
                                         switch (ZCL_Id[4])
@@ -945,7 +943,6 @@ namespace WindowsFormsApp1
         private void button6_read_IP()
         {
             // IP_READ_FLAG_len is cleared before the reply is checked, whatever the outcome.
-            int flag_z = IP_READ_FLAG_len;
             IP_READ_FLAG_len = 0;
             // IP_READ_FLAG decides whether a reply arrived at all. The frame itself is read from
             // redate.

@@ -59,8 +59,7 @@ namespace WindowsFormsApp1
 
                 if (form2_list.SelectedItems.Count > 0)
                 {
-                    int ii = 0;
-                    ii = form2_list.SelectedItems[0].Index;//获取所点击行
+                    int ii = form2_list.SelectedItems[0].Index;//获取所点击行
                     // The row index must be stored before Myevent is raised, because handlers read
                     // it from Form1.
                     Form1.device_net_in_list_count = ii;          //将第i行传送到form1
