@@ -511,15 +511,15 @@ namespace WindowsFormsApp1
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
-            string aa = Application.StartupPath;
-            System.IO.FileStream fs = new System.IO.FileStream(aa + "\\EBYTE网络配置工具V5_0.exe", System.IO.FileMode.Create);
+            string startupPath = Application.StartupPath;
+            System.IO.FileStream fs = new System.IO.FileStream(startupPath + "\\EBYTE网络配置工具V5_0.exe", System.IO.FileMode.Create);
             fs.Write(Resource1.EBYTE网络配置工具V5_0, 0, Resource1.EBYTE网络配置工具V5_0.Length);
             fs.Flush();
             fs.Close();
             // Lets the form repaint before the process start and the wait below.
             Application.DoEvents();
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
-            proc.StartInfo.FileName = aa + "\\EBYTE网络配置工具V5_0.exe";
+            proc.StartInfo.FileName = startupPath + "\\EBYTE网络配置工具V5_0.exe";
             proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             proc.Start();
             // Waits, handling the form's messages, until the started program has a main window;

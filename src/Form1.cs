@@ -993,7 +993,7 @@ namespace WindowsFormsApp1
         /// </summary>
         private void Uart_Bt_Click(object sender, EventArgs e)  //打开串口
         {
-            string[] er = { "Serial Open Failed！！！", "串口打开失败！！！" };
+            string[] open_uart_failed = { "Serial Open Failed！！！", "串口打开失败！！！" };
             if (language == 0)
             {
                 //打开串口
@@ -1110,8 +1110,9 @@ namespace WindowsFormsApp1
                     Uart_Bt.Text = "打开串口";
 
                     serialPort1.Close();
-                    // er[1] is the Chinese message for language 0; the English branch uses er[0].
-                    MessageBox.Show(s.Message + er[1]);
+                    // open_uart_failed[1] is the Chinese message for language 0; the English branch
+                    // uses open_uart_failed[0].
+                    MessageBox.Show(s.Message + open_uart_failed[1]);
                 }
             }
             else if (language == 1)
@@ -1220,7 +1221,7 @@ namespace WindowsFormsApp1
                     Uart_Bt.Text = "Open Uart";
 
                     serialPort1.Close();
-                    MessageBox.Show(s.Message + er[0]);
+                    MessageBox.Show(s.Message + open_uart_failed[0]);
                 }
             }
         }
