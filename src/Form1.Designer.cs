@@ -638,7 +638,7 @@ namespace WindowsFormsApp1
             this.Del_Con_Bt.TabIndex = 2;
             this.Del_Con_Bt.Text = "删除常连接";
             this.Del_Con_Bt.UseVisualStyleBackColor = true;
-            this.Del_Con_Bt.Click += new System.EventHandler(this.Auto_Con_Bt_Click);
+            this.Del_Con_Bt.Click += new System.EventHandler(this.Del_Con_Bt_Click);
             // 
             // Read_Con_Bt
             // 

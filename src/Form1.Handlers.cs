@@ -215,7 +215,7 @@ namespace WindowsFormsApp1
             SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)CMD_TYPE_ZDO_REQ.ZDO_BIND_REQ, Con_Data());
         }
 
-        private void Auto_Con_Bt_Click(object sender, EventArgs e)
+        private void Del_Con_Bt_Click(object sender, EventArgs e)
         {
             SendFrame(CMD_TYPE.TYPE_ZDO_REQ, (byte)CMD_TYPE_ZDO_REQ.ZDO_UNBIND_REQ, Con_Data());
         }
